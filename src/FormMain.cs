@@ -752,6 +752,22 @@ namespace CountDownTimer
             base.WndProc(ref m); 
         }  
 
+        private void CheckPowerPoint()
+        {
+            if (!AutoCheckPPT)
+                return;
+            try
+            {
+                // Slide show events start and stop a span countdown; see the handlers below.
+                oPptApp = new ApplicationClass();
+                oPptApp.SlideShowBegin += new EApplication_SlideShowBeginEventHandler(oPptApp_SlideShowBegin);
+                oPptApp.SlideShowEnd += new EApplication_SlideShowEndEventHandler(oPptApp_SlideShowEnd);
+                oPptApp.PresentationClose += new EApplication_PresentationCloseEventHandler(oPptApp_PresentationClose);
+            }
+            catch (Exception)
+            {}
+        }
+
         private void oPptApp_PresentationClose(Presentation Pres)
         {
             try

@@ -1,0 +1,44 @@
+using NUnit.Framework;
+using System.Windows.Forms;
+
+namespace CountDownTimer.Tests
+{
+    public class StartTests
+    {
+        FormMain main;
+
+        [TearDown]
+        public void Close()
+        {
+            if (main != null) main.Dispose();
+        }
+
+        [Test]
+        public void FirstStartWritesDefaultsAndShowsUnregistered()
+        {
+            Ui.Settings();
+            main = Ui.Start();
+            Assert.That(Ui.Setting("DefaultTimeSpan"), Is.EqualTo("00:30:00"));
+            Assert.That(Ui.Setting("DefaultRemindTime"), Is.EqualTo("00:01:00"));
+            Assert.That(Ui.Setting("DefaultCountdownType"), Is.EqualTo("TimeSpan"));
+            Assert.That(Ui.Setting("IsRemind"), Is.EqualTo("True"));
+            Assert.That(Ui.Setting("AutoCheckPPT"), Is.EqualTo("True"));
+            Assert.That(Ui.Label(main), Is.EqualTo("Unregistered!"));
+            Assert.That(main.Top, Is.EqualTo(0));
+            Assert.That(main.Left, Is.EqualTo(Screen.PrimaryScreen.WorkingArea.Width - main.Width - 180));
+            Ui.Get<Button>(main, "ButtonStop").PerformClick();
+            Assert.That(Ui.Label(main), Is.EqualTo("000 00:30:00"));
+        }
+
+        [Test]
+        public void StoredSpanIsUsed()
+        {
+            Ui.Settings();
+            Ui.Start().Dispose();
+            Ui.Settings("DefaultTimeSpan", "00:05:00", "DefaultRemindTime", "00:01:00", "DefaultCountdownType", "TimeSpan", "IsRemind", true, "AutoCheckPPT", true);
+            main = Ui.Start();
+            Ui.Get<Button>(main, "ButtonStop").PerformClick();
+            Assert.That(Ui.Label(main), Is.EqualTo("000 00:05:00"));
+        }
+    }
+}

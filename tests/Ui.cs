@@ -1,0 +1,111 @@
+using System;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using Microsoft.Win32;
+using NUnit.Framework;
+
+[assembly: Apartment(System.Threading.ApartmentState.STA)]
+
+namespace CountDownTimer.Tests
+{
+    /// <summary>Drives the program's windows as a user would, on the test's UI thread.</summary>
+    static class Ui
+    {
+        public const string Key = @"Software\Alvafen\CountDownTimer";
+
+        /// <summary>Empties the settings, then stores the given name/value pairs.</summary>
+        public static void Settings(params object[] pairs)
+        {
+            Registry.CurrentUser.DeleteSubKeyTree(Key, false);
+            if (pairs.Length == 0) return;
+            using (RegistryKey rk = Registry.CurrentUser.CreateSubKey(Key))
+                for (int i = 0; i < pairs.Length; i += 2) rk.SetValue((string)pairs[i], pairs[i + 1]);
+        }
+
+        public static object Setting(string name)
+        {
+            using (RegistryKey rk = Registry.CurrentUser.OpenSubKey(Key))
+                return rk == null ? null : rk.GetValue(name);
+        }
+
+        /// <summary>Starts the program's window, dismissing the unregistered message with OK.</summary>
+        public static FormMain Start(Action<FormMain> whileMessageShows = null)
+        {
+            FormMain main = null;
+            bool shown = false;
+            When(f => f.Text == "Unregistered version!", box => {
+                shown = true;
+                if (whileMessageShows != null) whileMessageShows(main);
+                Click(box, "OK");
+            });
+            main = new FormMain();
+            Assert.That(shown, "the unregistered message was not shown");
+            main.Show();
+            Pump(100);
+            return main;
+        }
+
+        /// <summary>Runs what a user does in the next window that matches, once it shows.</summary>
+        public static void When(Func<Form, bool> match, Action<Form> act)
+        {
+            Timer poll = new Timer { Interval = 50 };
+            poll.Tick += (s, e) => {
+                Form f = Application.OpenForms.Cast<Form>().FirstOrDefault(o => o.Visible && match(o));
+                if (f == null) return;
+                poll.Dispose();
+                act(f);
+            };
+            poll.Start();
+        }
+
+        public static void Click(Control parent, string text)
+        {
+            All(parent).OfType<Button>().First(b => b.Text == text).PerformClick();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in All(c)) yield return d;
+            }
+        }
+
+        public static T Get<T>(object o, string field)
+        {
+            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+        }
+
+        /// <summary>Calls a non-public method, such as a control's On... event raiser.</summary>
+        public static void Call(object o, string method, params object[] args)
+        {
+            o.GetType().GetMethod(method, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(o, args);
+        }
+
+        public static void Pump(int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+        }
+
+        /// <summary>Pumps messages until the condition holds or the time runs out.</summary>
+        public static bool WaitFor(Func<bool> condition, int ms)
+        {
+            DateTime end = DateTime.Now.AddMilliseconds(ms);
+            while (!condition())
+            {
+                if (DateTime.Now > end) return false;
+                Application.DoEvents();
+                System.Threading.Thread.Sleep(10);
+            }
+            return true;
+        }
+
+        public static string Label(FormMain main)
+        {
+            return Get<Label>(main, "LabelTimer").Text;
+        }
+    }
+}
