@@ -270,14 +270,6 @@ namespace CountDownTimer
                 rk.SetValue("AutoCheckPPT", true);
                 rk.Close();
             }
-            // ReadSetting may already start the timer for a future expiration time, so
-            // CountDownTimer must exist before it runs.
-            ReadSetting();
-            // This overwrites the remaining time ReadSetting computed for an expiration-time
-            // countdown with the default span; the running timer recomputes it on the next tick.
-            CountDownTime = DefaultTimeSpan;
-            // This also overwrites the Running status that ReadSetting sets when it starts an
-            // expiration-time countdown.
             TimerStatus = TimerStatusType.Stop;
             TimerInterval = new TimeSpan(0, 0, 1);
             ZeroTimeSpan = new TimeSpan(0, 0, 0);
@@ -290,6 +282,9 @@ namespace CountDownTimer
             CountDownTimer = new System.Timers.Timer(1000);
             CountDownTimer.Enabled = false;
             CountDownTimer.Elapsed += new ElapsedEventHandler(CountDownTimer_Elapsed);
+            // ReadSetting may already start the timer for a future expiration time, so
+            // CountDownTimer must exist before it runs.
+            ReadSetting();
         }
 
         private void AddContextMenu()

@@ -1,3 +1,4 @@
+using System;
 using NUnit.Framework;
 using System.Windows.Forms;
 
@@ -39,6 +40,36 @@ namespace CountDownTimer.Tests
             main = Ui.Start();
             Ui.Get<Button>(main, "ButtonStop").PerformClick();
             Assert.That(Ui.Label(main), Is.EqualTo("000 00:05:00"));
+        }
+
+        static void StoreExpiration(DateTime at)
+        {
+            Ui.Settings("DefaultTimeSpan", "00:30:00", "DefaultRemindTime", "00:00:00", "DefaultCountdownType", "ExpirationTime",
+                "ExpirationTime", at.ToString("yyyy-MM-dd HH:mm:ss"), "IsRemind", false, "AutoCheckPPT", false);
+        }
+
+        [Test]
+        public void StoredExpirationTimeAheadCountsDownByItself()
+        {
+            StoreExpiration(DateTime.Now.AddSeconds(4));
+            string atStart = null;
+            main = Ui.Start(m => atStart = Ui.Label(m));
+            Assert.That(atStart, Does.Match("^000 00:00:0[1-4]$"));
+            Assert.That(Ui.Get<Button>(main, "ButtonStart").Enabled, Is.False);
+            Assert.That(Ui.WaitFor(() => Ui.Label(main).StartsWith("000 "), 1500));
+            Assert.That(Ui.WaitFor(() => Ui.Label(main) == "Time up!", 8000));
+        }
+
+        [Test]
+        public void StoredExpirationTimePassedShowsTimeUpAndStaysStopped()
+        {
+            StoreExpiration(DateTime.Now.AddMinutes(-1));
+            string atStart = null;
+            main = Ui.Start(m => atStart = Ui.Label(m));
+            Assert.That(atStart, Is.EqualTo("Time Up!"));
+            Ui.Pump(1500);
+            Assert.That(Ui.Label(main), Is.EqualTo("Unregistered!"));
+            Assert.That(Ui.Get<Button>(main, "ButtonStart").Enabled, Is.True);
         }
     }
 }

@@ -29,17 +29,28 @@ namespace CountDownTimer.Tests
                 return rk == null ? null : rk.GetValue(name);
         }
 
+        /// <summary>The program's window, made known as soon as its constructor places it.</summary>
+        class Observed : FormMain
+        {
+            public static FormMain Current;
+
+            protected override void OnLocationChanged(EventArgs e)
+            {
+                Current = this;
+                base.OnLocationChanged(e);
+            }
+        }
+
         /// <summary>Starts the program's window, dismissing the unregistered message with OK.</summary>
         public static FormMain Start(Action<FormMain> whileMessageShows = null)
         {
-            FormMain main = null;
             bool shown = false;
             When(f => f.Text == "Unregistered version!", box => {
                 shown = true;
-                if (whileMessageShows != null) whileMessageShows(main);
-                Click(box, "OK");
+                try { if (whileMessageShows != null) whileMessageShows(Observed.Current); }
+                finally { Click(box, "OK"); }
             });
-            main = new FormMain();
+            FormMain main = new Observed();
             Assert.That(shown, "the unregistered message was not shown");
             main.Show();
             Pump(100);
@@ -75,7 +86,9 @@ namespace CountDownTimer.Tests
 
         public static T Get<T>(object o, string field)
         {
-            return (T)o.GetType().GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
+            Type t = o.GetType();
+            while (t.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance) == null) t = t.BaseType;
+            return (T)t.GetField(field, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(o);
         }
 
         /// <summary>Calls a non-public method, such as a control's On... event raiser.</summary>
