@@ -70,6 +70,13 @@ namespace CountDownTimer.Tests
             poll.Start();
         }
 
+        /// <summary>Opens the options with the gear button and does what the user does there.</summary>
+        public static void Options(FormMain main, Action<FormOptions> act)
+        {
+            When(f => f is FormOptions, f => act((FormOptions)f));
+            Get<Button>(main, "ButtonSetting").PerformClick();
+        }
+
         public static void Click(Control parent, string text)
         {
             All(parent).OfType<Button>().First(b => b.Text == text).PerformClick();
