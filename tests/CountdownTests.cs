@@ -1,21 +1,12 @@
 using System;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
 
 namespace CountDownTimer.Tests
 {
-    public class CountdownTests
+    public class CountdownTests : WindowTest
     {
-        FormMain main;
-
-        [TearDown]
-        public void Close()
-        {
-            main.Dispose();
-        }
-
         void Start(string span, string remind, bool isRemind)
         {
             Ui.Settings("DefaultTimeSpan", span, "DefaultRemindTime", remind, "DefaultCountdownType", "TimeSpan", "IsRemind", isRemind, "AutoCheckPPT", false);
@@ -78,8 +69,7 @@ namespace CountDownTimer.Tests
             Ui.Settings("DefaultTimeSpan", "00:30:00", "DefaultRemindTime", "00:00:00", "DefaultCountdownType", "ExpirationTime",
                 "ExpirationTime", DateTime.Now.AddMinutes(5).ToString("yyyy-MM-dd HH:mm:ss"), "IsRemind", false, "AutoCheckPPT", false);
             main = Ui.Start();
-            ContextMenuStrip menu = Ui.Get<Label>(main, "LabelTimer").ContextMenuStrip;
-            menu.Items.Cast<ToolStripItem>().First(i => i.Text == "00:00:10").PerformClick();
+            Ui.Menu(main, "00:00:10");
             Assert.That(Ui.Setting("DefaultTimeSpan"), Is.EqualTo("00:00:10"));
             Assert.That(Ui.Setting("DefaultCountdownType"), Is.EqualTo("TimeSpan"));
             Assert.That(Ui.Label(main), Is.EqualTo("000 00:00:10"));

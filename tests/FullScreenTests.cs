@@ -4,16 +4,8 @@ using NUnit.Framework;
 
 namespace CountDownTimer.Tests
 {
-    public class FullScreenTests
+    public class FullScreenTests : WindowTest
     {
-        FormMain main;
-
-        [TearDown]
-        public void Close()
-        {
-            if (main != null) main.Dispose();
-        }
-
         static void HotKey(FormMain main, int id)
         {
             Message m = Message.Create(main.Handle, 0x0312, (IntPtr)id, IntPtr.Zero);

@@ -4,21 +4,13 @@ using NUnit.Framework;
 
 namespace CountDownTimer.Tests
 {
-    public class OptionsTests
+    public class OptionsTests : WindowTest
     {
-        FormMain main;
-
         [SetUp]
         public void Open()
         {
             Ui.Settings();
             main = Ui.Start();
-        }
-
-        [TearDown]
-        public void Close()
-        {
-            main.Dispose();
         }
 
         [Test]

@@ -5,9 +5,8 @@ using NUnit.Framework;
 
 namespace CountDownTimer.Tests
 {
-    public class PowerPointTests
+    public class PowerPointTests : WindowTest
     {
-        FormMain main;
         Presentation talk;
 
         [SetUp]
@@ -22,7 +21,6 @@ namespace CountDownTimer.Tests
         public void Close()
         {
             talk.Close();
-            main.Dispose();
         }
 
         bool Running()

@@ -4,16 +4,8 @@ using System.Windows.Forms;
 
 namespace CountDownTimer.Tests
 {
-    public class StartTests
+    public class StartTests : WindowTest
     {
-        FormMain main;
-
-        [TearDown]
-        public void Close()
-        {
-            if (main != null) main.Dispose();
-        }
-
         [Test]
         public void FirstStartWritesDefaultsAndShowsUnregistered()
         {
@@ -34,8 +26,6 @@ namespace CountDownTimer.Tests
         [Test]
         public void StoredSpanIsUsed()
         {
-            Ui.Settings();
-            Ui.Start().Dispose();
             Ui.Settings("DefaultTimeSpan", "00:05:00", "DefaultRemindTime", "00:01:00", "DefaultCountdownType", "TimeSpan", "IsRemind", true, "AutoCheckPPT", true);
             main = Ui.Start();
             Ui.Get<Button>(main, "ButtonStop").PerformClick();

@@ -9,6 +9,19 @@ using NUnit.Framework;
 
 namespace CountDownTimer.Tests
 {
+    /// <summary>A fixture whose test starts the program's window; it is closed after each test.</summary>
+    public abstract class WindowTest
+    {
+        protected FormMain main;
+
+        [TearDown]
+        public void CloseWindow()
+        {
+            if (main != null) main.Dispose();
+            main = null;
+        }
+    }
+
     /// <summary>Drives the program's windows as a user would, on the test's UI thread.</summary>
     static class Ui
     {
@@ -77,18 +90,15 @@ namespace CountDownTimer.Tests
             Get<Button>(main, "ButtonSetting").PerformClick();
         }
 
-        public static void Click(Control parent, string text)
+        /// <summary>Clicks an item of the label's right-click menu.</summary>
+        public static void Menu(FormMain main, string item)
         {
-            All(parent).OfType<Button>().First(b => b.Text == text).PerformClick();
+            Get<Label>(main, "LabelTimer").ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
         }
 
-        static System.Collections.Generic.IEnumerable<Control> All(Control parent)
+        public static void Click(Form form, string text)
         {
-            foreach (Control c in parent.Controls)
-            {
-                yield return c;
-                foreach (Control d in All(c)) yield return d;
-            }
+            form.Controls.OfType<Button>().First(b => b.Text == text).PerformClick();
         }
 
         public static T Get<T>(object o, string field)
@@ -106,8 +116,7 @@ namespace CountDownTimer.Tests
 
         public static void Pump(int ms)
         {
-            DateTime end = DateTime.Now.AddMilliseconds(ms);
-            while (DateTime.Now < end) { Application.DoEvents(); System.Threading.Thread.Sleep(10); }
+            WaitFor(() => false, ms);
         }
 
         /// <summary>Pumps messages until the condition holds or the time runs out.</summary>

@@ -1,30 +1,16 @@
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
 using NUnit.Framework;
 
 namespace CountDownTimer.Tests
 {
-    public class WindowTests
+    public class WindowTests : WindowTest
     {
-        FormMain main;
-
         [SetUp]
         public void Open()
         {
             Ui.Settings();
             main = Ui.Start();
-        }
-
-        [TearDown]
-        public void Close()
-        {
-            main.Dispose();
-        }
-
-        void Menu(string item)
-        {
-            Ui.Get<Label>(main, "LabelTimer").ContextMenuStrip.Items.Cast<ToolStripItem>().First(i => i.Text == item).PerformClick();
         }
 
         [Test]
@@ -49,7 +35,7 @@ namespace CountDownTimer.Tests
                 }
                 about.Close();
             });
-            Menu("About");
+            Ui.Menu(main, "About");
             Assert.That(info, Is.EqualTo("UnRegistered"));
             Assert.That(buttonsShown);
             Assert.That(afterWrong, Is.EqualTo("UnRegistered"));
@@ -82,7 +68,7 @@ namespace CountDownTimer.Tests
         [Test]
         public void ExitClosesTheWindow()
         {
-            Menu("Exit");
+            Ui.Menu(main, "Exit");
             Ui.Pump(300);
             Assert.That(main.Visible, Is.False);
         }
