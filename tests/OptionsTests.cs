@@ -1,4 +1,5 @@
 using System;
+using System.Drawing;
 using System.Windows.Forms;
 using NUnit.Framework;
 
@@ -16,7 +17,9 @@ namespace CountDownTimer.Tests
         [Test]
         public void SpanAndRemindTimeAreSavedAndShown()
         {
+            Point at = Point.Empty;
             Ui.Options(main, o => {
+                at = o.Location;
                 Ui.Get<TextBox>(o, "TextBoxTimeSpan").Text = "00:00:45";
                 Ui.Get<TextBox>(o, "TextBoxRemindTime").Text = "00:00:20";
                 Ui.Get<CheckBox>(o, "CheckBoxRemind").Checked = false;
@@ -27,6 +30,7 @@ namespace CountDownTimer.Tests
             Assert.That(Ui.Setting("IsRemind"), Is.EqualTo("False"));
             Assert.That(Ui.Setting("DefaultCountdownType"), Is.EqualTo("TimeSpan"));
             Assert.That(Ui.Label(main), Is.EqualTo("000 00:00:45"));
+            Assert.That(at, Is.EqualTo(new Point(main.Left, main.Bottom)));
         }
 
         [Test]
