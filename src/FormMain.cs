@@ -699,13 +699,14 @@ namespace CountDownTimer
                 LabelTimer.Font = new System.Drawing.Font(LabelTimer.Font.FontFamily, 96);
                 LabelTimer.Refresh();
                 ButtonSetting.Enabled = false;
-                // Escape is registered system-wide while full screen and released in WndProc; id
-                // 100 must match there.
+                // Escape is registered system-wide while full screen and released when it ends,
+                // by the button or in WndProc; id 100 must match there.
                 HotKey.RegisterHotKey(Handle, 100, HotKey.KeyModifiers.None, Keys.Escape);
             }
             else
             {
                 ExitFullScreen();
+                HotKey.UnregisterHotKey(Handle, 100);
             }
         }
 
@@ -732,8 +733,6 @@ namespace CountDownTimer
                     {                 
                         case 100:                     
                             ExitFullScreen();
-                            // Leaving full screen with the button does not unregister the key, so
-                            // only the hotkey path frees it.
                             HotKey.UnregisterHotKey(Handle, 100);
                             break;                
                         default:                    
