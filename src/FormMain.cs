@@ -696,7 +696,9 @@ namespace CountDownTimer
                 // height.
                 LabelTimer.Location = new Point(0, Screen.PrimaryScreen.WorkingArea.Height/2-200);
                 LabelTimer.Height = 400;
+                Font OldFont = LabelTimer.Font;
                 LabelTimer.Font = new System.Drawing.Font(LabelTimer.Font.FontFamily, 96);
+                OldFont.Dispose();
                 LabelTimer.Refresh();
                 ButtonSetting.Enabled = false;
                 // Escape is registered system-wide while full screen and released when it ends,
@@ -716,7 +718,9 @@ namespace CountDownTimer
             WindowState = FormWindowState.Normal;
             LabelTimer.Location = new Point(0, 0);
             LabelTimer.Height = 32;
+            Font OldFont = LabelTimer.Font;
             LabelTimer.Font = new System.Drawing.Font(LabelTimer.Font.FontFamily, 20);
+            OldFont.Dispose();
             LabelTimer.Refresh();
             ButtonSetting.Enabled = true;
         }
