@@ -380,9 +380,10 @@ namespace CountDownTimer
 
         private void ReadSetting()
         {
+            RegistryKey rk = null;
             try
             {
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\Alvafen\CountDownTimer", false);
+                rk = Registry.CurrentUser.OpenSubKey(@"Software\Alvafen\CountDownTimer", false);
                 DefaultTimeSpan = TimeSpan.Parse((string)rk.GetValue("DefaultTimeSpan"));
                 DefaultRemindTime = TimeSpan.Parse((string)rk.GetValue("DefaultRemindTime"));
                 IsRemind = Convert.ToBoolean(rk.GetValue("IsRemind"));
@@ -396,7 +397,7 @@ namespace CountDownTimer
                 else
                 {
                     // Parsing ignores case; an unknown name throws and skips the rest of this
-                    // method, including rk.Close.
+                    // method.
                     CountType = (CountdownType)Enum.Parse(typeof(CountdownType), sCountType, true);
                 }
 
@@ -434,7 +435,7 @@ namespace CountDownTimer
             }
             catch (Exception)
             { 
-            
+                if (rk != null) rk.Close();
             }
         }
 

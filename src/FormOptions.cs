@@ -14,10 +14,11 @@ namespace CountDownTimer
             this.MainForm = MainForm;
             // The dialog opens just under the timer window.
             Location = new Point(left, bottom);
+            RegistryKey rk = null;
             try {
                 // The fields show the stored settings; a missing value leaves the rest at their
                 // defaults.
-                RegistryKey rk = Registry.CurrentUser.OpenSubKey(@"Software\Alvafen\CountDownTimer", false);
+                rk = Registry.CurrentUser.OpenSubKey(@"Software\Alvafen\CountDownTimer", false);
                 TextBoxTimeSpan.Text = (string)rk.GetValue("DefaultTimeSpan");
                 TextBoxRemindTime.Text = (string)rk.GetValue("DefaultRemindTime");
                 CheckBoxRemind.Checked = Convert.ToBoolean(rk.GetValue("IsRemind"));
@@ -27,7 +28,7 @@ namespace CountDownTimer
                 DateTimePickerExpiration.Value = DateTime.ParseExact((string)rk.GetValue("ExpirationTime"), "yyyy-MM-dd HH:mm:ss", null);
                 rk.Close();
             }
-            catch (Exception) { }
+            catch (Exception) { if (rk != null) rk.Close(); }
         }
 
         private void ButtonOK_Click(object sender, EventArgs e)
