@@ -65,9 +65,9 @@ namespace CountDownTimer
         /// <param name="uFlags"></param>
         /// <returns></returns>
         [DllImport("winmm.dll")]
-        static extern long sndPlaySound(
+        static extern bool sndPlaySound(
             string lpszSoundName,
-            long uFlags);
+            uint uFlags);
         #endregion
 		
 		private void InitializeComponent()
