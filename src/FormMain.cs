@@ -315,7 +315,7 @@ namespace CountDownTimer
         }
 
         #region Thread safe
-        private delegate void dda(double d);
+        private delegate void AdjustOpacityDelegate(double d);
         /// <summary>
         /// Adjust opacity of App.
         /// </summary>
@@ -328,7 +328,7 @@ namespace CountDownTimer
             }
             else
             {
-                dda AdjustOpacityDel = new dda(AdjustOpacity);
+                AdjustOpacityDelegate AdjustOpacityDel = new AdjustOpacityDelegate(AdjustOpacity);
                 this.Invoke(AdjustOpacityDel, new object[] { opa });
             }
         }
@@ -478,7 +478,7 @@ namespace CountDownTimer
         }
 
         #region Thread Safe
-        private delegate void dds(string s);
+        private delegate void ShowStringDelegate(string s);
         /// <summary>
         /// Show string. Thread safe.
         /// </summary>
@@ -492,12 +492,12 @@ namespace CountDownTimer
             }
             else
             {
-                dds ShowStringDel = new dds(ShowString);
+                ShowStringDelegate ShowStringDel = new ShowStringDelegate(ShowString);
                 this.Invoke(ShowStringDel, new object[] { Text });
             }
         }
 
-        private delegate void dd(TimeSpan t, Color color);
+        private delegate void ShowTimeSpanDelegate(TimeSpan t, Color color);
         /// <summary>
         /// set clock text
         /// </summary>
@@ -515,12 +515,12 @@ namespace CountDownTimer
             }
             else
             {
-                dd ShowTimeSpanDel = new dd(ShowTimeSpan);
+                ShowTimeSpanDelegate ShowTimeSpanDel = new ShowTimeSpanDelegate(ShowTimeSpan);
                 this.Invoke(ShowTimeSpanDel, new object[] { timespan, TextColor });
             }
         }
 
-        private delegate void dde(Button btn, bool IsEnable);
+        private delegate void EnableButtonDelegate(Button btn, bool IsEnable);
         /// <summary>
         /// Enable/Disable Button
         /// </summary>
@@ -534,7 +534,7 @@ namespace CountDownTimer
             }
             else
             {
-                dde EnableButtonDel = new dde(EnableButton);
+                EnableButtonDelegate EnableButtonDel = new EnableButtonDelegate(EnableButton);
                 this.Invoke(EnableButtonDel, new object[] { btn, IsEnabled});
             }
         }
