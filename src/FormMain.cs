@@ -732,9 +732,7 @@ namespace CountDownTimer
             switch (m.Msg)    
             {       
                 case WM_HOTKEY:             
-                    IntPtr wParam = m.WParam;             
-                    int id = wParam.ToInt32();             
-                    switch (id)              
+                    switch (m.WParam.ToInt32())
                     {                 
                         case 100:                     
                             ExitFullScreen();
@@ -771,14 +769,12 @@ namespace CountDownTimer
         {
             try
             {
-                int i = oPptApp.Presentations.Count;
                 // When the last presentation closes and no process by that name is found, a new
                 // PowerPoint application object is created.
-                if (i <= 1 && AutoCheckPPT)
+                if (oPptApp.Presentations.Count <= 1 && AutoCheckPPT)
                 {
                     System.Diagnostics.Process[] processes = System.Diagnostics.Process.GetProcessesByName("POWERPNT.EXE");
-                    int j = processes.Length;
-                    if (j == 0)
+                    if (processes.Length == 0)
                         oPptApp = new ApplicationClass();
                 }
             }
