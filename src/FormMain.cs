@@ -272,7 +272,7 @@ namespace CountDownTimer
             }
             TimerStatus = TimerStatusType.Stop;
             TimerInterval = new TimeSpan(0, 0, 1);
-            ZeroTimeSpan = new TimeSpan(0, 0, 0);
+            ZeroTimeSpan = TimeSpan.Zero;
             // The window starts 180 pixels left of the right edge of the primary working area, at
             // the top.
             Left = Screen.PrimaryScreen.WorkingArea.Width - Width-180;
